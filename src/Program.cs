@@ -11,13 +11,21 @@ namespace zs
         {
             Application.EnableVisualStyles();
             OpenDatabase(Application.StartupPath);
+            Application.Run(MainForm());
+        }
+
+        /// <summary>
+        /// 主窗口：一个填满窗口的知识管理控件
+        /// </summary>
+        public static Form MainForm()
+        {
             zsmain main = new zsmain();
             Form form = new Form();
             form.Text = "知识管理";
             form.ClientSize = main.Size;
             main.Dock = DockStyle.Fill;
             form.Controls.Add(main);
-            Application.Run(form);
+            return form;
         }
 
         /// <summary>
@@ -27,7 +35,7 @@ namespace zs
         {
             Jet.AccessDb.DataFile = Path.Combine(folder, "zs.db");
             if (File.Exists(Jet.AccessDb.DataFile)) return;
-            Jet.AccessDb.Execute(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "zs.sql")));
+            Jet.AccessDb.Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "zs.sql")));
             string lore = Path.Combine(folder, "知识库");
             string appendix = Path.Combine(folder, "附件库");
             Directory.CreateDirectory(lore);
