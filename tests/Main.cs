@@ -38,10 +38,12 @@ namespace tests
 
         public static TreeNode Node(zs.zsmain main, string mid) { return Nodes(Tree(main).Nodes).First(n => n.Tag.ToString() == mid); }
 
-        /// <summary>A left click on a category: the tree selects it, then reports the click.</summary>
+        /// <summary>A left click on a category (its parents opened first): the tree selects it, then reports the click.</summary>
         public static void Select(zs.zsmain main, string mid)
         {
             TreeNode node = Node(main, mid);
+            if (node.Parent != null && node.Parent.Parent != null) node.Parent.Parent.Expand();
+            if (node.Parent != null) node.Parent.Expand();
             Tree(main).SelectedNode = node;
             Ui.Call(main, "jm_tv_AfterSelect", Tree(main), new TreeViewEventArgs(node, TreeViewAction.ByMouse));
             Ui.Call(main, "jm_tv_NodeMouseClick", Tree(main), new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));

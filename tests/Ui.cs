@@ -50,7 +50,7 @@ namespace tests
                 catch (Exception e) { error = e; }
                 finally { done.Set(); }
             });
-            if (!done.Wait(60000)) throw new TimeoutException("the UI thread did not finish");
+            if (!done.Wait(30000)) throw new TimeoutException("the UI thread did not finish: " + string.Join(" | ", Messages));
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -65,7 +65,9 @@ namespace tests
                 form.Close();
                 return;
             }
-            answers.Dequeue()(form);
+            // Run outside the timer's tick, so that a dialog the step opens is answered too.
+            Action<Form> step = answers.Dequeue();
+            form.BeginInvoke((Action)(() => step(form)));
         }
 
         private static string MessageText(Form form)
