@@ -135,6 +135,7 @@ namespace tests
                 Ui.Call(main, "newziji");
                 Ui.Call(main, "deletemenu");
                 Assert.Equal(new[] { "请先清理回收站在进行新增子级！", "删除当前目录和下面的知识点，是否彻底删除财务？" }, Ui.Messages);
+                Assert.Equal("", new dal.MenuSort().selectmenu("Mname", "where Mid='0102'"));
                 Assert.Equal(new[] { "制度（0）", "人事（0）" }, Main.Texts(main));
                 Assert.Equal(0, new dal.LoreManage().selectzs("").Rows.Count);
                 Assert.False(Directory.Exists(Path.Combine(Data.Lore, id + "知识")));

@@ -82,8 +82,7 @@ namespace tests
             return form =>
             {
                 Messages.Add(MessageText(form));
-                Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == result);
-                if (button != null) button.PerformClick(); else form.Close();
+                form.DialogResult = result;
             };
         }
 
