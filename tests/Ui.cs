@@ -8,6 +8,8 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace tests
 {
     /// <summary>
@@ -67,7 +69,11 @@ namespace tests
             }
             // Run outside the timer's tick, so that a dialog the step opens is answered too.
             Action<Form> step = answers.Dequeue();
-            form.BeginInvoke((Action)(() => step(form)));
+            form.BeginInvoke((Action)(() =>
+            {
+                try { step(form); }
+                catch (Exception e) { Messages.Add("error: " + e.Message); form.Close(); }
+            }));
         }
 
         private static string MessageText(Form form)
