@@ -86,7 +86,7 @@ namespace zs
             }
 
             dal.LoreManage dalzs = new dal.LoreManage();
-            dgvfill(dalzs.selectdtzs("and Lmid in(" + lid + ")"));
+            dgvfill(dalzs.selectdtzs("and Lmid in(" + lid.TrimEnd(',') + ")"));
         }
         #endregion
         #region 删除记录
@@ -125,7 +125,7 @@ namespace zs
             if (lid != "")
             {
                 dal.LoreManage dalzs = new dal.LoreManage();
-                dalzs.deletezs(lid);
+                dalzs.deletezs(lid.TrimEnd(','));
             }
             if (tiShi != "")
             {

@@ -128,7 +128,7 @@ namespace zs
                     sum++;
                     jm_progressBar.Value += 1;
                 }
-                string[] dirs = this.jm_txt_daoru.Text.Trim().Split('\\');
+                string[] dirs = this.jm_txt_daoru.Text.Trim().Split('\\', '/');
                 // The last path segment becomes the title, so "D:\docs\合同" gives "合同". For a drive
                 // root like "D:\", the title is empty.
                 string contents = dirs[dirs.GetUpperBound(0)];//以文件夹名作为知识名称

@@ -32,6 +32,7 @@ namespace tests
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), row.Cells["Lsetupdate"].Value);
                 Assert.Equal("1", row.Cells["FJSL"].Value);
                 Assert.True(File.Exists(Path.Combine(Data.Lore, "1知识", "正文.doc")));
+                Assert.Equal("增加知识", Jet.AccessDb.Value("select Rcontent from RiZhi"));
             }, add =>
             {
                 Ui.Type(add, "jm_txt_Lcaption", "考勤制度");
