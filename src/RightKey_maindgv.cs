@@ -61,11 +61,12 @@ namespace zs
             this.toolStrip2.AutoSize = false;
             this.toolStrip2.BackColor = System.Drawing.Color.Transparent;
             this.toolStrip2.Dock = System.Windows.Forms.DockStyle.None;
+            this.toolStrip2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.toolStrip2.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip2.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Table;
             this.toolStrip2.Location = new System.Drawing.Point(20, 5);
             this.toolStrip2.Name = "toolStrip2";
-            this.toolStrip2.Size = new System.Drawing.Size(100, 170);
+            this.toolStrip2.Size = new System.Drawing.Size(100, 200);
             string[,] items = { { "tlspmi_a", "增加" }, { "tlspmi_m", "修改" }, { "tlspmi_d", "删除" }, { "tlspmi_zsmenu", "知识目录" },
                 { "tlspmi_fwmm", "访问密码" }, { "tlspmi_pldr", "批量导入" }, { "tlspmi_dy", "打印" } };
             for (int i = 0; i < items.GetLength(0); i++)
@@ -113,7 +114,7 @@ namespace zs
             this.AcceptButton = this.jm_btn_select;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(345, 180);
+            this.ClientSize = new System.Drawing.Size(345, 205);
             this.Controls.Add(this.toolStrip2);
             this.Controls.Add(this.jm_cbox_field);
             this.Controls.Add(this.jm_txt_select);

@@ -25,6 +25,12 @@ namespace gy
 
         public JMControls.ShowType Stype { get; set; }
 
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Activate();
+        }
+
         protected override void OnDeactivate(EventArgs e)
         {
             base.OnDeactivate(e);
