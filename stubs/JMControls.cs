@@ -56,7 +56,7 @@ namespace JMControls
         private readonly TextBox text = new TextBox();
         private readonly Button button = new Button();
         private readonly TreeView tree = new TreeView();
-        private readonly ToolStripDropDown dropDown = new ToolStripDropDown();
+        private readonly Form dropDown = new Form();
 
         public JMTreeComboBox()
         {
@@ -66,24 +66,26 @@ namespace JMControls
             text.Dock = DockStyle.Fill;
             Controls.Add(text);
             Controls.Add(button);
-            tree.BorderStyle = BorderStyle.None;
-            ToolStripControlHost host = new ToolStripControlHost(tree);
-            host.Margin = Padding.Empty;
-            host.AutoSize = false;
-            dropDown.Padding = Padding.Empty;
-            dropDown.Items.Add(host);
+            tree.Dock = DockStyle.Fill;
+            dropDown.FormBorderStyle = FormBorderStyle.None;
+            dropDown.ShowInTaskbar = false;
+            dropDown.StartPosition = FormStartPosition.Manual;
+            dropDown.Controls.Add(tree);
+            dropDown.Deactivate += delegate { dropDown.Hide(); };
             ZExSize = new Size(200, 300);
             button.Click += delegate
             {
-                host.Size = ZExSize;
-                dropDown.Show(this, 0, Height);
+                dropDown.Size = ZExSize;
+                dropDown.Location = PointToScreen(new Point(0, Height));
+                dropDown.Show(FindForm());
+                dropDown.Activate();
             };
             tree.NodeMouseClick += delegate(object sender, TreeNodeMouseClickEventArgs e)
             {
                 if (!AllowSelectParentNode && e.Node.Nodes.Count != 0) return;
                 SelectedNode = e.Node;
                 Text = e.Node.Text;
-                dropDown.Close();
+                dropDown.Hide();
                 if (AfterSelectedNode != null) AfterSelectedNode(e.Node);
             };
         }
