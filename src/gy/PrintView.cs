@@ -16,10 +16,29 @@ namespace gy
         private string title;
         private int row;
 
+        /// <summary>
+        /// 打印预览，预览窗口的“打印”按钮送到默认打印机
+        /// </summary>
         public void HeadSet(DataGridView grid, string title)
         {
-            PrintPreviewDialog preview = new PrintPreviewDialog();
-            preview.Document = Document(grid, title);
+            PrintDocument document = Document(grid, title);
+            Form preview = new Form();
+            preview.Text = title;
+            preview.Size = new Size(800, 600);
+            preview.StartPosition = FormStartPosition.CenterScreen;
+            PrintPreviewControl view = new PrintPreviewControl();
+            view.Document = document;
+            view.Dock = DockStyle.Fill;
+            ToolStrip tool = new ToolStrip();
+            tool.Items.Add("打印", null, delegate
+            {
+                // The preview leaves its own controller on the document.
+                document.PrintController = new StandardPrintController();
+                document.Print();
+            });
+            tool.Items.Add("关闭", null, delegate { preview.Close(); });
+            preview.Controls.Add(view);
+            preview.Controls.Add(tool);
             preview.ShowDialog();
         }
 
@@ -36,6 +55,11 @@ namespace gy
 
         private void PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono's printer graphics take hundredths of an inch as points and report no clip.
+            if (e.Graphics.VisibleClipBounds.IsEmpty)
+            {
+                e.Graphics.ScaleTransform(0.72f, 0.72f);
+            }
             Font font = grid.Font;
             float lineHeight = font.GetHeight(e.Graphics) + 6;
             float y = e.MarginBounds.Top;
@@ -51,13 +75,11 @@ namespace gy
                 e.Graphics.DrawString(columns[i].HeaderText, font, Brushes.Black, e.MarginBounds.Left + i * width, y);
             }
             y += lineHeight;
-            e.Graphics.DrawLine(Pens.Black, e.MarginBounds.Left, y - 3, e.MarginBounds.Right, y - 3);
             while (row < grid.Rows.Count && y + lineHeight <= e.MarginBounds.Bottom)
             {
                 for (int i = 0; i < columns.Count; i++)
                 {
-                    RectangleF cell = new RectangleF(e.MarginBounds.Left + i * width, y, width, lineHeight);
-                    e.Graphics.DrawString(Convert.ToString(grid.Rows[row].Cells[columns[i].Index].Value), font, Brushes.Black, cell);
+                    e.Graphics.DrawString(Convert.ToString(grid.Rows[row].Cells[columns[i].Index].Value), font, Brushes.Black, e.MarginBounds.Left + i * width, y);
                 }
                 row++;
                 y += lineHeight;
