@@ -48,7 +48,6 @@ namespace zs
 
         private void InitializeComponent()
         {
-            this.toolStrip2 = new System.Windows.Forms.ToolStrip();
             this.jm_cbox_field = new JMControls.JMComboBox();
             this.jm_txt_select = new JMControls.JMTextBox();
             this.jm_ckbox_begin = new System.Windows.Forms.CheckBox();
@@ -56,28 +55,10 @@ namespace zs
             this.jm_ckbox_end = new System.Windows.Forms.CheckBox();
             this.jm_dtp_end = new System.Windows.Forms.DateTimePicker();
             this.jm_btn_select = new JMControls.JMButton();
-            this.toolStrip2.SuspendLayout();
             this.SuspendLayout();
-            this.toolStrip2.AutoSize = false;
-            this.toolStrip2.BackColor = System.Drawing.Color.Transparent;
-            this.toolStrip2.Dock = System.Windows.Forms.DockStyle.None;
-            this.toolStrip2.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.toolStrip2.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.toolStrip2.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Table;
-            this.toolStrip2.Location = new System.Drawing.Point(20, 5);
-            this.toolStrip2.Name = "toolStrip2";
-            this.toolStrip2.Size = new System.Drawing.Size(100, 200);
             string[,] items = { { "tlspmi_a", "增加" }, { "tlspmi_m", "修改" }, { "tlspmi_d", "删除" }, { "tlspmi_zsmenu", "知识目录" },
                 { "tlspmi_fwmm", "访问密码" }, { "tlspmi_pldr", "批量导入" }, { "tlspmi_dy", "打印" } };
-            for (int i = 0; i < items.GetLength(0); i++)
-            {
-                ToolStripButton button = new ToolStripButton(items[i, 1]);
-                button.Name = items[i, 0];
-                button.ForeColor = System.Drawing.Color.FromArgb(0, 78, 152);
-                button.Margin = new System.Windows.Forms.Padding(0, 5, 0, 2);
-                button.Click += new System.EventHandler(this.tlspmi_Click);
-                this.toolStrip2.Items.Add(button);
-            }
+            this.toolStrip2 = ButtonStrip(items, 200, this.tlspmi_Click);
             this.jm_cbox_field.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.jm_cbox_field.Items.AddRange(new object[] { "标题", "关键字" });
             this.jm_cbox_field.Location = new System.Drawing.Point(125, 10);
@@ -115,7 +96,6 @@ namespace zs
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(345, 205);
-            this.Controls.Add(this.toolStrip2);
             this.Controls.Add(this.jm_cbox_field);
             this.Controls.Add(this.jm_txt_select);
             this.Controls.Add(this.jm_ckbox_begin);
@@ -125,11 +105,8 @@ namespace zs
             this.Controls.Add(this.jm_btn_select);
             this.Name = "RightKey_maindgv";
             this.ShowIcon = false;
-            this.ShowInTaskbar = false;
             this.Text = "RightKey_maindgv";
             this.ZBaseColor = System.Drawing.Color.FromArgb(148, 210, 255);
-            this.toolStrip2.ResumeLayout(false);
-            this.toolStrip2.PerformLayout();
             this.ResumeLayout(false);
         }
     }

@@ -137,6 +137,7 @@ namespace tests
 
         public static void New()
         {
+            if (Folder != null) Directory.Delete(Folder, true);
             Folder = Path.Combine(Path.GetTempPath(), "zs-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             zs.Program.OpenDatabase(Folder);
