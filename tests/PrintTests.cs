@@ -6,18 +6,21 @@ namespace tests
 {
     public class PrintTests
     {
+        /// <summary>Prints a grid of that many rows; answers the pages, after checking every row was printed.</summary>
         private static int Pages(int rows)
         {
-            DataGridView grid = new DataGridView();
+            DataGridView grid = new DataGridView { AllowUserToAddRows = false };
             grid.Columns.Add("Lcaption", "标题");
             grid.Columns.Add("Lkeyword", "关键字");
             grid.Columns.Add("Lmid", "流水号ID");
             grid.Columns["Lmid"].Visible = false;
             for (int i = 0; i < rows; i++) grid.Rows.Add("标题" + i, "关键字" + i, i);
             PreviewPrintController preview = new PreviewPrintController();
-            PrintDocument document = new gy.PrintView().Document(grid, "知识管理表");
+            gy.PrintView view = new gy.PrintView();
+            PrintDocument document = view.Document(grid, "知识管理表");
             document.PrintController = preview;
             document.Print();
+            Assert.Equal(rows, Ui.Get<int>(view, "row"));
             return preview.GetPreviewPageInfo().Length;
         }
 
