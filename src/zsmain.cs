@@ -725,7 +725,8 @@ namespace zs
             MsCk = false;
 
             //点击目录树时如果是当前节点则就加载内容
-            if (savenode == e.Node)
+            // A left click on a node selected from code before any category was opened loads it too.
+            if (savenode == e.Node || (e.Button.ToString() == "Left" && jm_tv.SelectedNode == e.Node && savenode == null))
             {
                 TreeViewEventArgs e1 = new TreeViewEventArgs(e.Node);
                 jm_tv_AfterSelect(sender, e1);
@@ -1080,6 +1081,11 @@ namespace zs
                         if (idstr.ToString() != "")
                         {
                             zs.deletezs(idstr.ToString().TrimEnd(','));
+                            // The category, its parents, the list and the total show the entries that are left.
+                            for (TreeNode n = jm_tv.SelectedNode; n != null; n = n.Parent) n.Text = n.Text.Substring(0, n.Text.IndexOf('（')) + zsnumber(n.Tag.ToString());
+                            for (int i = jm_dgv.Rows.Count - 1; i >= 0; i--) if (idstr.ToString().Contains("'" + jm_dgv.Rows[i].Cells["Lmid"].Value + "'")) jm_dgv.Rows.RemoveAt(i);
+                            label5.Text = "当前知识点〖" + jm_dgv.Rows.Count + "〗条";
+                            zsdzs();
                         }
                         if (nameliststr.ToString() != "")
                         {

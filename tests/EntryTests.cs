@@ -142,5 +142,30 @@ namespace tests
                 Assert.False(Directory.Exists(Path.Combine(Data.Lore, id + "知识")));
             }, tishi => Ui.Click(tishi, "jm_btn_z"), Ui.Ok, Ui.Yes);
         }
+
+        [Fact]
+        public void Deleting_a_category_recounts_its_parents_the_list_and_the_total_and_keeps_entries_of_a_task()
+        {
+            Ui.Run(() =>
+            {
+                zs.zsmain main = TwoCategories();
+                Data.Entry("0101", "考勤");
+                Data.Entry("0102", "报销");
+                Jet.AccessDb.Execute("insert into TaskDeal (TaskID, zlbh) values (1, ?)", Data.Entry("0102", "预算"));
+                Jet.AccessDb.Execute("insert into Task (taskID) values (1)");
+                main = Main.Open();
+                Main.Select(main, "0102");
+                Ui.Call(main, "deletemenu");
+                Assert.Equal(new[] { "预算" }, Main.Captions(main));
+                Assert.Equal(new[] { "制度（2）", "人事（1）", "财务（1）" }, Main.Texts(main));
+                Assert.Equal("当前知识点〖1〗条", Ui.Get<Label>(main, "label5").Text);
+                Jet.AccessDb.Execute("delete from Task");
+                Ui.Call(main, "deletemenu");
+                Assert.Equal(new[] { "制度（1）", "人事（1）" }, Main.Texts(main));
+                Assert.Equal("当前知识点〖0〗条", Ui.Get<Label>(main, "label5").Text);
+                Assert.Equal("知识点总数〖1〗条", Main.Total(main));
+                Assert.Equal("预算有关联不可删除！", Ui.Messages[1]);
+            }, Ui.Yes, Ui.Ok, Ui.Yes);
+        }
     }
 }

@@ -26,5 +26,27 @@ namespace tests
                 Assert.Empty(Ui.Messages);
             });
         }
+
+        [Fact]
+        public void First_click_on_the_top_category_the_tree_selected_itself_opens_it_asking_the_password_once()
+        {
+            Ui.Run(() =>
+            {
+                Data.New();
+                new dal.Menupassword().updatepswd("123");
+                Data.Menu("01", "制度", "True");
+                Data.Entry("01", "章程");
+                zs.zsmain main = Main.Open();
+                TreeNode top = Main.Node(main, "01");
+                Main.Tree(main).SelectedNode = top;
+                Ui.Call(main, "jm_tv_NodeMouseClick", Main.Tree(main), new TreeNodeMouseClickEventArgs(top, MouseButtons.Left, 1, 0, 0));
+                Assert.Equal(new[] { "章程" }, Main.Captions(main));
+                Assert.Empty(Ui.Messages);
+            }, fwmm =>
+            {
+                Ui.Type(fwmm, "jm_txt_pswd", "123");
+                Ui.Click(fwmm, "jm_btn_z");
+            });
+        }
     }
 }
