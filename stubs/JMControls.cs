@@ -1,6 +1,8 @@
 // Stand-in for the maker's JMControls control library: plain Windows Forms controls carrying the
-// members the program's designers set. Only JMTreeComboBox does work of its own (a drop-down tree).
+// members the program's designers set. JMTreeComboBox does work of its own (a drop-down tree), and
+// JMDataGridView paints selected rows in its selected-row colours.
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace JMControls
@@ -42,6 +44,16 @@ namespace JMControls
         public int[] SxColumnsIndexLen { get; set; }
         /// <summary>File name of the saved column layout.</summary>
         public string Zxmlname { get; set; }
+
+        /// <summary>Paints a selected row from SelectedRowColor1 down to SelectedRowColor2.</summary>
+        protected override void OnRowPrePaint(DataGridViewRowPrePaintEventArgs e)
+        {
+            base.OnRowPrePaint(e);
+            if ((e.State & DataGridViewElementStates.Selected) == 0) return;
+            using (LinearGradientBrush brush = new LinearGradientBrush(e.RowBounds, SelectedRowColor1, SelectedRowColor2, LinearGradientMode.Vertical))
+                e.Graphics.FillRectangle(brush, e.RowBounds);
+            e.PaintParts &= ~(DataGridViewPaintParts.Background | DataGridViewPaintParts.SelectionBackground);
+        }
     }
 
     /// <summary>
@@ -62,6 +74,8 @@ namespace JMControls
         {
             button.Text = "▼";
             button.Width = 21;
+            // Small enough that the arrow fits the 21-pixel-high box, where Mono draws no text of the default size.
+            button.Font = new Font(FontFamily.GenericSansSerif, 7);
             button.Dock = DockStyle.Right;
             text.Dock = DockStyle.Fill;
             Controls.Add(text);

@@ -89,6 +89,7 @@ namespace tests
         [Fact]
         public void Deleted_entries_go_to_the_recycle_bin_and_the_counts_drop()
         {
+            string[] headers = null;
             Ui.Run(() =>
             {
                 zs.zsmain main = TwoCategories();
@@ -103,7 +104,12 @@ namespace tests
                 Assert.Equal(new[] { "制度（1）", "人事（1）", "财务（0）" }, Main.Texts(main));
                 Assert.Equal("知识点总数〖1〗条", Main.Total(main));
                 Assert.Equal("2", new dal.LoreManage().selectdeletemenu("count(*)", "where Lmenusort='0101'"));
-            }, tishi => Ui.Click(tishi, "jm_btn_z"));
+                Assert.Equal(new[] { "创建日期", "目录分类", "标题", "关键字", "附件数量" }, headers);
+            }, tishi =>
+            {
+                headers = Ui.Get<DataGridView>(tishi, "jm_dgv").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
+                Ui.Click(tishi, "jm_btn_z");
+            });
         }
 
         [Fact]

@@ -28,6 +28,8 @@ namespace gy
             this.InitializeComponent();
             this.dt = dt;
             this.type = type;
+            // 按列头显示，隐藏列不生成
+            this.jm_dgv.DataBindingComplete += delegate { foreach (DataGridViewColumn c in jm_dgv.Columns) c.HeaderText = dt.Columns[c.DataPropertyName].Caption; };
             this.jm_dgv.DataSource = dt;
         }
 
