@@ -79,9 +79,16 @@ namespace zs
             System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcesses();
             foreach (System.Diagnostics.Process item in p)
             {
-                if (item.ProcessName == "WINWORD.EXE" || item.ProcessName == "WINWORD")
+                // A process that exits during the check has no name to read and is skipped.
+                try
                 {
-                    return true;
+                    if (item.ProcessName == "WINWORD.EXE" || item.ProcessName == "WINWORD")
+                    {
+                        return true;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
             return false;

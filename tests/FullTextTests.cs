@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,6 +50,27 @@ namespace tests
                 Assert.Equal(new[] { "共1条内容，是否全文检索！" }, Ui.Messages);
                 Assert.Equal(new[] { "采购合同" }, Main.Captions(main));
             }, Search, Ui.Yes);
+        }
+
+        [Fact]
+        public void Word_check_passes_over_processes_that_exit_during_it()
+        {
+            bool stop = false;
+            Thread others = new Thread(() => { while (!Volatile.Read(ref stop)) using (Process p = Process.Start("true")) p.WaitForExit(); });
+            others.Start();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    using (zs.Frm_allselect allselect = new zs.Frm_allselect(""))
+                        for (int i = 0; i < 300; i++) Assert.False((bool)Ui.Call(allselect, "selectWord"));
+                });
+            }
+            finally
+            {
+                Volatile.Write(ref stop, true);
+                others.Join();
+            }
         }
     }
 }
