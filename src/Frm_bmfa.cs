@@ -52,9 +52,15 @@ namespace zs
 
 		private void jm_btn_s_Click(object sender, EventArgs e)
 		{
+			int one, two, three;
+			// A box left empty (or holding pasted text) is no digit count.
+			if (!int.TryParse(this.jm_txt_one.Text, out one) || !int.TryParse(this.jm_txt_two.Text, out two) || !int.TryParse(this.jm_txt_three.Text, out three))
+			{
+				MessageBox.Show("各级编码位数须为数字！");
+			}
 			// Each value is a digit count per level; the total may not exceed six: 2+2+2 passes,
 			// 3+2+2 fails.
-			if (Convert.ToInt32(this.jm_txt_one.Text) + Convert.ToInt32(this.jm_txt_two.Text) + Convert.ToInt32(this.jm_txt_three.Text) > 6)
+			else if (one + two + three > 6)
 			{
 				MessageBox.Show("编码方案最大支持6位！");
 			}

@@ -66,6 +66,13 @@ namespace zs
             DataTable tableabout = da.selectpath();
             if (tableabout.Rows.Count != 0)
             {
+                // A new folder inside the old one would be copied into itself, and deleting the old
+                // folder would delete it too.
+                if (zaiyuanlujing(tableabout.Rows[0]["MPHlore"].ToString(), jm_txt_MPHlore.Text) || zaiyuanlujing(tableabout.Rows[0]["MPHappendix"].ToString(), jm_txt_MPHappendix.Text))
+                {
+                    MessageBox.Show("新路径不能在原路径之内！");
+                    return;
+                }
                 if (tableabout.Rows[0]["MPHlore"].ToString() != jm_txt_MPHlore.Text)
                 //同一个文件，移动会提示已存在，所以做一下判断
                 {
@@ -98,8 +105,17 @@ namespace zs
             this.Close();
         }
 
-
-
+        /// <summary>
+        /// 新文件夹是否为原文件夹或在原文件夹之内（未改动的路径除外）
+        /// </summary>
+        private static bool zaiyuanlujing(string oldpath, string newpath)
+        {
+            if (oldpath == newpath)
+                return false;
+            string o = System.IO.Path.GetFullPath(oldpath).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            string n = System.IO.Path.GetFullPath(newpath).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            return n.StartsWith(o, StringComparison.OrdinalIgnoreCase);
+        }
 
     }
 }

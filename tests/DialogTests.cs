@@ -60,12 +60,16 @@ namespace tests
                 Assert.True(Directory.Exists(Path.Combine(lore, id + "知识", "图片")));
                 Assert.True(Directory.Exists(Path.Combine(appendix, id + "附件")));
                 Assert.False(Directory.Exists(Data.Lore));
+                Assert.Equal(new[] { "新路径不能在原路径之内！" }, Ui.Messages);
             }, path =>
             {
+                Ui.Type(path, "jm_txt_MPHlore", Path.Combine(Data.Lore, "新知识库"));
+                Ui.Click(path, "jm_btn_s");
+                Assert.Equal(Data.Lore, new dal.MenuPath().selectmp("MPHlore"));
                 Ui.Type(path, "jm_txt_MPHlore", Path.Combine(Data.Folder, "新知识库"));
                 Ui.Type(path, "jm_txt_MPHappendix", Path.Combine(Data.Folder, "新附件库"));
                 Ui.Click(path, "jm_btn_s");
-            });
+            }, Ui.Ok);
         }
 
         [Fact]
@@ -75,7 +79,7 @@ namespace tests
             {
                 Data.New();
                 new zs.Frm_bmfa().ShowDialog();
-                Assert.Equal(new[] { "编码方案最大支持6位！", "二级为 0 时，不可设置三级！" }, Ui.Messages);
+                Assert.Equal(new[] { "各级编码位数须为数字！", "编码方案最大支持6位！", "二级为 0 时，不可设置三级！" }, Ui.Messages);
                 Assert.Equal(new[] { 3, 2, 1 }, new dal.MenuCoding().GetLenth());
             }, bmfa =>
             {
@@ -86,10 +90,11 @@ namespace tests
                     Ui.Type(bmfa, "jm_txt_three", three);
                     Ui.Click(bmfa, "jm_btn_s");
                 };
+                save("3", "", "1");
                 save("3", "2", "2");
                 save("2", "0", "1");
                 save("3", "2", "1");
-            }, Ui.Ok, Ui.Ok);
+            }, Ui.Ok, Ui.Ok, Ui.Ok);
         }
 
         private static zs.zsmain Import(bool oneEntry)
