@@ -211,6 +211,7 @@ namespace zs
             this.ZIsdrawIcon = true;
             this.ZIsdrawText = true;
             this.Load += new System.EventHandler(this.Frm_daoru_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_daoru_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_daoru_FormClosed);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

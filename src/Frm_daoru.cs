@@ -53,9 +53,9 @@ namespace zs
             foreach (FileInfo fi in di.GetFiles("*.doc"))
             {
                 // GetFiles("*.doc") also returns names like "a.docx", because the pattern matches
-                // extensions that start with "doc". This check keeps only names ending in
-                // lowercase "doc", so "a.docx" and "A.DOC" are both skipped.
-                if (fi.Name.Substring(fi.Name.Length-3) != "doc")
+                // extensions that start with "doc". This check keeps only names ending in "doc" in
+                // any case, so "a.docx" is skipped and "A.DOC" is kept.
+                if (fi.Name.Substring(fi.Name.Length-3).ToLower() != "doc")
                     continue;
                 FileInfo fij = new FileInfo(this.jm_txt_daoru.Text.Trim() + "\\" + fi.Name);
                 
@@ -75,8 +75,9 @@ namespace zs
                 return;
             }
             // These controls are read by addzs on the worker thread, so they stay locked until the
-            // form closes.
+            // form closes. The exit button is locked too: an import runs to its end.
             this.jm_btn_z.Enabled = false;
+            this.jm_btn_e.Enabled = false;
             this.jm_btn_daoru.Enabled = false;
             this.jm_cbox_Lmenusort.Enabled = false;
             this.jm_rb_one.Enabled = false;
@@ -112,7 +113,7 @@ namespace zs
                 for (int i = 0; i < fsInfo.Length; i++)
                 {
                     FileInfo fi = fsInfo[i];
-                    if (fi.Name.Substring(fi.Name.Length - 3) != "doc")
+                    if (fi.Name.Substring(fi.Name.Length - 3).ToLower() != "doc")
                         continue;
                     FileInfo fij = new FileInfo(this.jm_txt_daoru.Text.Trim() + "\\" + fi.Name);
 
@@ -126,11 +127,11 @@ namespace zs
                     // Overwrite is on, so a second file with the same name replaces the first.
                     File.Copy(this.jm_txt_daoru.Text.Trim() + "\\" + fi.Name, path + "\\" + fi.Name, true);
                     sum++;
-                    jm_progressBar.Value += 1;
+                    this.BeginInvoke((MethodInvoker)delegate { jm_progressBar.Value += 1; });
                 }
-                string[] dirs = this.jm_txt_daoru.Text.Trim().Split('\\', '/');
+                string[] dirs = this.jm_txt_daoru.Text.Trim().TrimEnd('\\', '/').Split('\\', '/');
                 // The last path segment becomes the title, so "D:\docs\合同" gives "合同". For a drive
-                // root like "D:\", the title is empty.
+                // root like "D:\", the title is "D:".
                 string contents = dirs[dirs.GetUpperBound(0)];//以文件夹名作为知识名称
                 string updatetime = System.DateTime.Now.ToString("yyyy-MM-dd");
                 string isdelete = "0";
@@ -146,7 +147,7 @@ namespace zs
                 for (int i = 0; i < fsInfo.Length; i++)
                 {
                     FileInfo fi = fsInfo[i];
-                    if (fi.Name.Substring(fi.Name.Length - 3) != "doc")
+                    if (fi.Name.Substring(fi.Name.Length - 3).ToLower() != "doc")
                         continue;
                     FileInfo fij = new FileInfo(this.jm_txt_daoru.Text.Trim() + "\\" + fi.Name);
 
@@ -162,23 +163,26 @@ namespace zs
                     Directory.CreateDirectory(pathfj);
                     wjzd(this.jm_txt_daoru.Text.Trim() + "\\" + fi.Name);
                     File.Copy(this.jm_txt_daoru.Text.Trim() + "\\" + fi.Name, path + "\\" + fi.Name, true);
-                    // The title is the text before the first dot, so "a.b.doc" gives "a".
-                    string contents = fi.Name.Split('.')[0];
+                    // The title is the name without its extension, so "a.b.doc" gives "a.b".
+                    string contents = Path.GetFileNameWithoutExtension(fi.Name);
                     string updatetime = System.DateTime.Now.ToString("yyyy-MM-dd");
                     string isdelete = "0";
                     zs.insertzs(autoid, this.jm_cbox_Lmenusort.SelectedValue.ToString(), contents, contents, autoid + "知识", autoid + "附件", updatetime, isdelete);
                     sum++;
-                    jm_progressBar.Value += 1;
+                    this.BeginInvoke((MethodInvoker)delegate { jm_progressBar.Value += 1; });
                 }
 
             }
             MenuSort p = new MenuSort();
             // Single quotes are doubled to keep the id inside the SQL literal.
             string mname= p.selectmenu("Mname","where Mid='"+this.jm_cbox_Lmenusort.SelectedValue.ToString().Replace("'", "''")+"'");
-            MessageBox.Show("成功导入" + sum + "个文件到知识库" + mname + "目录分类！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            // The caller reads menuid after the form closes. It stays "" if no import ran.
-            menuid = this.jm_cbox_Lmenusort.SelectedValue.ToString();
-            this.Close();
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                MessageBox.Show("成功导入" + sum + "个文件到知识库" + mname + "目录分类！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // The caller reads menuid after the form closes. It stays "" if no import ran.
+                menuid = this.jm_cbox_Lmenusort.SelectedValue.ToString();
+                this.Close();
+            });
 
         }
         /// <summary>
@@ -240,6 +244,7 @@ namespace zs
                     //如果有则弹出输入密码界面
                     Frm_fwmm fwmm = new Frm_fwmm();
                     fwmm.ShowDialog();
+                    fwmm.Dispose();
                     //验证不通过时，将<目录>置为不允许;
                     if (fwmm.passwordbl == false)
                     {
@@ -274,6 +279,13 @@ namespace zs
             }
             this.jm_cbox_Lmenusort.SelectedValue = mnid;
             this.jm_cbox_Lmenusort.SelectedIndexChanged += new EventHandler(jm_cbox_Lmenusort_SelectedIndexChanged);
+        }
+
+        private void Frm_daoru_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // An import that has started is not stopped halfway: the form closes once it has set
+            // menuid.
+            e.Cancel = t != null && t.IsAlive && menuid == "";
         }
 
         private void Frm_daoru_FormClosed(object sender, FormClosedEventArgs e)
