@@ -109,8 +109,8 @@ namespace zs
             }
             DataTable dt = lm.selectdtzs(sqlwhere);
             // One step per entry row, taken even when the row has no folder, so the bar ends
-            // exactly at Maximum.
-            this.jm_progressBar.Maximum = dt.Rows.Count;
+            // exactly at Maximum. The bar is changed on the form's own thread.
+            this.BeginInvoke((MethodInvoker)delegate { this.jm_progressBar.Maximum = dt.Rows.Count; });
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 if (Directory.Exists(filepath + "\\" + dt.Rows[i]["Lcontent"].ToString()))
@@ -125,29 +125,41 @@ namespace zs
                         object nullobj = null;
                         object missingobj = Type.Missing;
                         // Each file gets its own Word instance, which is quit once the file has
-                        // been checked.
+                        // been checked. A file that cannot be opened or read is passed over.
                         Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
-                        Microsoft.Office.Interop.Word.Document doument = wordApp.Documents.Open(ref FileName, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj);
-                        if (doument.Content.Text.IndexOf(zhuibuselect) >= 0)
+                        try
                         {
-                            // Appends the entry's Lcontent once per matching file, e.g.
-                            // "'a','b',". An entry with two matching documents appears twice, and
-                            // the list always ends with a comma.
-                            this.jiansuosql += "'" + dt.Rows[i]["Lcontent"].ToString() + "',";
+                            Microsoft.Office.Interop.Word.Document doument = wordApp.Documents.Open(ref FileName, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj);
+                            if (doument.Content.Text.IndexOf(zhuibuselect) >= 0)
+                            {
+                                // Appends the entry's Lcontent once per matching file, e.g.
+                                // "'a','b',". An entry with two matching documents appears twice, and
+                                // the list always ends with a comma.
+                                this.jiansuosql += "'" + dt.Rows[i]["Lcontent"].ToString() + "',";
+                            }
+                            doument.Close(ref nullobj, ref nullobj, ref nullobj);
                         }
-                        doument.Close(ref nullobj, ref nullobj, ref nullobj);
-                        wordApp.Quit(ref nullobj, ref nullobj, ref nullobj);
+                        catch (Exception)
+                        {
+                        }
+                        finally
+                        {
+                            wordApp.Quit(ref nullobj, ref nullobj, ref nullobj);
+                        }
                     }
                 }
-                this.jm_progressBar.Value++;
+                this.BeginInvoke((MethodInvoker)delegate { this.jm_progressBar.Value++; });
             }
             // An empty list means no document contained the text. The dialog closes whether or not
             // anything matched.
-            if (jiansuosql == "")
+            this.BeginInvoke((MethodInvoker)delegate
             {
-                System.Windows.Forms.MessageBox.Show("0个相关记录！");
-            }
-            this.Close();
+                if (jiansuosql == "")
+                {
+                    System.Windows.Forms.MessageBox.Show("0个相关记录！");
+                }
+                this.Close();
+            });
         }
 
         private void jm_btn_e_Click(object sender, EventArgs e)
@@ -172,10 +184,16 @@ namespace zs
                 System.Diagnostics.Process[] p = System.Diagnostics.Process.GetProcesses();
                 foreach (System.Diagnostics.Process item in p)
                 {
-                    if (item.ProcessName == "WINWORD.EXE" || item.ProcessName == "WINWORD")
+                    // One process that has exited or cannot be killed does not keep the others.
+                    try
                     {
-                        item.Kill();
+                        if (item.ProcessName == "WINWORD.EXE" || item.ProcessName == "WINWORD")
+                        {
+                            item.Kill();
+                        }
                     }
+                    catch
+                    { }
                 }
             }
             catch

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -17,15 +18,20 @@ namespace tests
             Data.Menu("0102", "财务");
             Data.Entry("0101", "劳动合同", "", "2026-01-15", "合同=合同条款：违约责任");
             Data.Entry("0101", "会议", "", "2026-01-15", "纪要=会议纪要");
-            Data.Entry("0102", "采购合同", "", "2026-01-15", "条款=违约金");
+            string id = Data.Entry("0102", "采购合同", "", "2026-01-15", "条款=违约金");
+            // A document that cannot be read: a link to no file.
+            Process.Start("ln", "-s " + Path.Combine(Data.Folder, "无") + " " + Path.Combine(Data.Lore, id + "知识", "损坏.doc")).WaitForExit();
             return Main.Open();
         }
 
-        private static readonly Action<Form> Search = allselect =>
+        private static Action<Form> Search(string text)
         {
-            Ui.Type(allselect, "jm_txt_where", "违约");
-            Ui.Click(allselect, "jm_btn_z");
-        };
+            return allselect =>
+            {
+                Ui.Type(allselect, "jm_txt_where", text);
+                Ui.Click(allselect, "jm_btn_z");
+            };
+        }
 
         [Fact]
         public void Search_in_all_categories_lists_the_entries_whose_documents_hold_the_text()
@@ -36,7 +42,7 @@ namespace tests
                 Ui.Call(main, "selectall");
                 Assert.Equal(new[] { "共3条内容，是否全文检索！" }, Ui.Messages);
                 Assert.Equal(new[] { "劳动合同", "采购合同" }, Main.Captions(main));
-            }, Search, Ui.Yes);
+            }, Search("违约"), Ui.Yes);
         }
 
         [Fact]
@@ -49,7 +55,20 @@ namespace tests
                 Ui.Call(main, "selectall");
                 Assert.Equal(new[] { "共1条内容，是否全文检索！" }, Ui.Messages);
                 Assert.Equal(new[] { "采购合同" }, Main.Captions(main));
-            }, Search, Ui.Yes);
+            }, Search("违约"), Ui.Yes);
+        }
+
+        [Fact]
+        public void Search_without_a_match_says_so_and_keeps_the_list()
+        {
+            Ui.Run(() =>
+            {
+                zs.zsmain main = ThreeDocuments();
+                Main.Select(main, "0102");
+                Ui.Call(main, "selectall");
+                Assert.Equal(new[] { "共1条内容，是否全文检索！", "0个相关记录！" }, Ui.Messages);
+                Assert.Equal(new[] { "采购合同" }, Main.Captions(main));
+            }, Search("罚款"), Ui.Yes, Ui.Ok);
         }
 
         [Fact]

@@ -21,7 +21,7 @@ namespace tests
         private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         private static readonly HashSet<Form> seen = new HashSet<Form>();
 
-        /// <summary>Texts of the message boxes answered, and the titles of unexpected dialogs.</summary>
+        /// <summary>Texts of the message boxes answered, and the titles of unexpected dialogs and of those shown off the UI thread.</summary>
         public static readonly List<string> Messages = new List<string>();
 
         static Ui()
@@ -61,6 +61,7 @@ namespace tests
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && !seen.Contains(f));
             if (form == null) return;
             seen.Add(form);
+            if (form.InvokeRequired) Messages.Add("off the UI thread: " + form.Text);
             if (answers.Count == 0)
             {
                 Messages.Add("unexpected: " + form.Text + " " + MessageText(form));
