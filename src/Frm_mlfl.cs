@@ -38,6 +38,7 @@ namespace zs
         {
             Frm_path path = new Frm_path();
             path.ShowDialog();
+            path.Dispose();
             RiZhiGuanLi.RiZhi("知识目录路径");
         }
         /// <summary>
@@ -47,6 +48,7 @@ namespace zs
         {
             Frm_bmfa bmfa = new Frm_bmfa();
             bmfa.ShowDialog();
+            bmfa.Dispose();
             // The scheme may have changed, so the label and the tree are rebuilt.
             lbbmfafill();
             FillTV();
@@ -786,6 +788,7 @@ namespace zs
             {
                 Frm_fwmm fm = new Frm_fwmm();
                 fm.ShowDialog();
+                fm.Dispose();
                 if (!fm.passwordbl)
                 {
                     TreeNode node = new TreeNode();
