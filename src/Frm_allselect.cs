@@ -129,15 +129,15 @@ namespace zs
                         Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
                         try
                         {
-                            Microsoft.Office.Interop.Word.Document doument = wordApp.Documents.Open(ref FileName, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj);
-                            if (doument.Content.Text.IndexOf(zhuibuselect) >= 0)
+                            Microsoft.Office.Interop.Word.Document document = wordApp.Documents.Open(ref FileName, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj, ref missingobj);
+                            if (document.Content.Text.IndexOf(zhuibuselect) >= 0)
                             {
                                 // Appends the entry's Lcontent once per matching file, e.g.
                                 // "'a','b',". An entry with two matching documents appears twice, and
                                 // the list always ends with a comma.
                                 this.jiansuosql += "'" + dt.Rows[i]["Lcontent"].ToString() + "',";
                             }
-                            doument.Close(ref nullobj, ref nullobj, ref nullobj);
+                            document.Close(ref nullobj, ref nullobj, ref nullobj);
                         }
                         catch (Exception)
                         {

@@ -62,14 +62,14 @@ namespace zs
         private void jm_txt_mname_TextChanged(object sender, EventArgs e)
         {
             //去除特殊字符串
-            string savavalue = this.jm_txt_mname.Text.Trim();
-            for (int i = 0; i < savavalue.Length; i++)
+            string textname = this.jm_txt_mname.Text.Trim();
+            for (int i = 0; i < textname.Length; i++)
             {
                 // The name is cut at the first full-width bracket. Setting Text raises TextChanged
                 // again, and that pass finds no bracket, so it stops.
-                if (savavalue[i].ToString() == "（" || savavalue[i].ToString() == "）")
+                if (textname[i].ToString() == "（" || textname[i].ToString() == "）")
                 {
-                    this.jm_txt_mname.Text = savavalue.Substring(0, i);
+                    this.jm_txt_mname.Text = textname.Substring(0, i);
                     break;
                 }
             }

@@ -355,10 +355,10 @@ namespace zs
             TVheji();
             MenuCoding coding = new MenuCoding();
             List<int> lst = coding.GetLenth();
-            MenuSort srot = new MenuSort();
+            MenuSort sort = new MenuSort();
             // The summary node comes first. Top-level categories are the codes whose length equals
             // the first segment.
-            DataTable dt = srot.selectmlfl("where len(Mid)=" + lst[0] + " order by Mid");
+            DataTable dt = sort.selectmlfl("where len(Mid)=" + lst[0] + " order by Mid");
             int mlfllenth = lst[0] + lst[1];
             foreach (DataRow row in dt.Rows)
             {
@@ -368,7 +368,7 @@ namespace zs
                 // A zero second segment means a one-level scheme, so no child query is run.
                 if (lst[1] != 0)
                 {
-                    DataTable dtsec = srot.selectmlfl("where len(Mid)=" + mlfllenth + " and Mid like'" + row["Mid"].ToString() + "%' and Mid<>'" + row["Mid"].ToString() + "' order by Mid");
+                    DataTable dtsec = sort.selectmlfl("where len(Mid)=" + mlfllenth + " and Mid like'" + row["Mid"].ToString() + "%' and Mid<>'" + row["Mid"].ToString() + "' order by Mid");
                     if (dtsec.Rows.Count != 0)
                     {
                         filltvtwo(node, lst, dtsec);
@@ -390,8 +390,8 @@ namespace zs
                 node.Tag = row["Mid"];
                 if (lst[2] != 0)
                 {
-                    MenuSort srot = new MenuSort();
-                    DataTable dt = srot.selectmlfl("where len(Mid)=" + mlfllenth + " and Mid like'" + row["Mid"].ToString() + "%' and Mid<>'" + row["Mid"].ToString() + "' order by Mid");
+                    MenuSort sort = new MenuSort();
+                    DataTable dt = sort.selectmlfl("where len(Mid)=" + mlfllenth + " and Mid like'" + row["Mid"].ToString() + "%' and Mid<>'" + row["Mid"].ToString() + "' order by Mid");
                     if (dt.Rows.Count != 0)
                     {
                         filltvthree(node, dt);

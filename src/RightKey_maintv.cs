@@ -29,7 +29,7 @@ namespace zs
             this.InitializeComponent();
         }
 
-        private void tlspmi_d_Click(object sender, EventArgs e)
+        private void tlspmi_Click(object sender, EventArgs e)
         {
             // Subscribers receive the button's Name, so renaming a button changes the string they
             // must match.
@@ -92,7 +92,7 @@ namespace zs
             this.tlspmi_addzs.Size = new System.Drawing.Size(69, 16);
             this.tlspmi_addzs.Text = "增加知识点";
             this.tlspmi_addzs.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tlspmi_addzs.Click += new System.EventHandler(this.tlspmi_d_Click);
+            this.tlspmi_addzs.Click += new System.EventHandler(this.tlspmi_Click);
             // 
             // tlspmi_tongji
             // 
@@ -104,7 +104,7 @@ namespace zs
             this.tlspmi_tongji.Name = "tlspmi_tongji";
             this.tlspmi_tongji.Size = new System.Drawing.Size(57, 16);
             this.tlspmi_tongji.Text = "增加同级";
-            this.tlspmi_tongji.Click += new System.EventHandler(this.tlspmi_d_Click);
+            this.tlspmi_tongji.Click += new System.EventHandler(this.tlspmi_Click);
             // 
             // tlspmi_xiaji
             // 
@@ -117,7 +117,7 @@ namespace zs
             this.tlspmi_xiaji.Size = new System.Drawing.Size(57, 16);
             this.tlspmi_xiaji.Text = "增加子级";
             this.tlspmi_xiaji.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tlspmi_xiaji.Click += new System.EventHandler(this.tlspmi_d_Click);
+            this.tlspmi_xiaji.Click += new System.EventHandler(this.tlspmi_Click);
             // 
             // tlspmi_update
             // 
@@ -130,7 +130,7 @@ namespace zs
             this.tlspmi_update.Size = new System.Drawing.Size(33, 16);
             this.tlspmi_update.Text = "修改";
             this.tlspmi_update.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tlspmi_update.Click += new System.EventHandler(this.tlspmi_d_Click);
+            this.tlspmi_update.Click += new System.EventHandler(this.tlspmi_Click);
             // 
             // tlspmi_delete
             // 
@@ -143,7 +143,7 @@ namespace zs
             this.tlspmi_delete.Size = new System.Drawing.Size(33, 16);
             this.tlspmi_delete.Text = "删除";
             this.tlspmi_delete.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tlspmi_delete.Click += new System.EventHandler(this.tlspmi_d_Click);
+            this.tlspmi_delete.Click += new System.EventHandler(this.tlspmi_Click);
             // 
             // tlspmi_selectall
             // 
@@ -156,7 +156,7 @@ namespace zs
             this.tlspmi_selectall.Size = new System.Drawing.Size(57, 16);
             this.tlspmi_selectall.Text = "全文检索";
             this.tlspmi_selectall.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.tlspmi_selectall.Click += new System.EventHandler(this.tlspmi_d_Click);
+            this.tlspmi_selectall.Click += new System.EventHandler(this.tlspmi_Click);
             // 
             // RightKey_maintv
             // 
