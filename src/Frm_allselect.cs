@@ -298,8 +298,7 @@ namespace zs
             dal.LoreManage lm = new dal.LoreManage();
             // The count covers the category and every subcategory beneath it, because the filter
             // is a prefix match.
-            string zongshu = "（" + lm.selectzs("count(*)", "and Lmenusort like'" + id.Replace("'", "''") + "%'") + "）";
-            return zongshu;
+            return "（" + lm.selectzs("count(*)", "and Lmenusort like'" + id.Replace("'", "''") + "%'") + "）";
         }
 
         private void jm_treecombox_AfterSelectedNode(TreeNode n)

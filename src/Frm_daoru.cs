@@ -192,9 +192,8 @@ namespace zs
         private void wjzd(string filepath)
         {
             FileInfo fij = new FileInfo(filepath);
-            string aa = fij.Attributes.ToString();
             // This sets the attributes to Normal, which also drops any other flags on the file.
-            if (aa.IndexOf("ReadOnly") != -1)
+            if (fij.Attributes.ToString().IndexOf("ReadOnly") != -1)
             {
                 fij.Attributes = FileAttributes.Normal;
             }

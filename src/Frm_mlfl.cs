@@ -424,8 +424,7 @@ namespace zs
            // The prefix match counts the items in the category and in all its descendants. For
            // example, "01" also counts items filed under "0101" and "010203". The count is shown
            // as "（n）" after the name.
-           string part= "（" + lore.selectzs("count(*)", "and Lmenusort like'" + id + "%'") + "）";
-           return part;
+           return "（" + lore.selectzs("count(*)", "and Lmenusort like'" + id + "%'") + "）";
         }
         /// <summary>
         /// 同级目录新增菜单单击时间
@@ -519,7 +518,7 @@ namespace zs
                 // level-2 node is refused.
                 if (jm_tv.SelectedNode.Level + 1 > lst.Count - 1)
                 {
-                    MessageBox.Show("最大支持 " + lst.Count.ToString() + " 级，不可新增子级！");
+                    MessageBox.Show("最大支持 " + lst.Count + " 级，不可新增子级！");
                 }
                 else
                 {
@@ -529,7 +528,7 @@ namespace zs
                         // A child of a top-level node gets a code as long as the first two
                         // segments together. For example, with segments 2,2,2 a child of "01" has
                         // length 4.
-                        sum = (Convert.ToInt32(lst[jm_tv.SelectedNode.Level].ToString()) + Convert.ToInt32(lst[jm_tv.SelectedNode.Level + 1].ToString())).ToString();
+                        sum = (Convert.ToInt32(lst[jm_tv.SelectedNode.Level]) + Convert.ToInt32(lst[jm_tv.SelectedNode.Level + 1])).ToString();
                     }
                     else
                     {
@@ -537,7 +536,7 @@ namespace zs
                         // so the sum is the full code length. For example, 2+2+2 gives 6.
                         for (int i = 0; i < lst.Count; i++)
                         {
-                            sum = (Convert.ToInt32(sum) + Convert.ToInt32(lst[i].ToString())).ToString();
+                            sum = (Convert.ToInt32(sum) + Convert.ToInt32(lst[i])).ToString();
                         }
                     }
                     string maxids = maxid(jm_tv.SelectedNode.Tag.ToString(),sum);

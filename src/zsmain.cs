@@ -254,8 +254,7 @@ namespace zs
 
             if (f.menuid != "")
             {
-                object sender = null;
-                dongtaijishu(sender, f.menuid);
+                dongtaijishu(null, f.menuid);
             }
             gy.RiZhiGuanLi.RiZhi("知识批量导入");
         }
@@ -484,8 +483,7 @@ namespace zs
         private string zsnumber(string id)
         {
             dal.LoreManage lm = new dal.LoreManage();
-            string zsnumber = "（" + lm.selectzs("count(*)", "and Lmenusort like'" + id + "%'") + "）";
-            return zsnumber;
+            return "（" + lm.selectzs("count(*)", "and Lmenusort like'" + id + "%'") + "）";
         }
 
 
@@ -626,14 +624,13 @@ namespace zs
 
         private void rk_maindgv_MenueClike(string labname, string _val1, string _val2, string _val3,string _val4)
         {
-            object sender = null;
             switch (labname)
             {
                 case "tlspmi_a":
-                    newzs(sender);
+                    newzs(null);
                     break;
                 case "tlspmi_m":
-                    updatezs(sender);
+                    updatezs(null);
                     break;
                 case "tlspmi_d":
                     deletezs();
@@ -786,7 +783,6 @@ namespace zs
 
         private void rk_maintv_MenueClike(string labname)
         {
-            object sender = null;
             switch (labname)
             {
                 case "tlspmi_tongji":
@@ -796,7 +792,7 @@ namespace zs
                     newziji();
                     break;
                 case "tlspmi_addzs":
-                    newzs(sender);
+                    newzs(null);
                     break;
                 case "tlspmi_update":
                     updatemenu();
@@ -897,13 +893,13 @@ namespace zs
                     // the child length.
                     if (jm_tv.SelectedNode.Level == 0)
                     {
-                        newcount = (Convert.ToInt32(lst[jm_tv.SelectedNode.Level].ToString()) + Convert.ToInt32(lst[jm_tv.SelectedNode.Level + 1].ToString())).ToString();
+                        newcount = (Convert.ToInt32(lst[jm_tv.SelectedNode.Level]) + Convert.ToInt32(lst[jm_tv.SelectedNode.Level + 1])).ToString();
                     }
                     else
                     {
                         for (int i = 0; i < lst.Count; i++)
                         {
-                            newcount = (Convert.ToInt32(newcount) + Convert.ToInt32(lst[i].ToString())).ToString();
+                            newcount = (Convert.ToInt32(newcount) + Convert.ToInt32(lst[i])).ToString();
                         }
                     }
                     string newvalue = maxid(jm_tv.SelectedNode.Tag.ToString(), newcount);
